@@ -8,8 +8,6 @@ using Pelrimex.Common;
 
 namespace Pelrimex.Installer
 {
-	public delegate void EventHttpDownloadQueueComplete(string message);
-	public delegate void EventHttpDownloadProgress(string filename, int qpcent);
 	/// <summary>
 	/// Http File download on internet.
 	/// </summary>

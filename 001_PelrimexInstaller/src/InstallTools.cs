@@ -88,8 +88,8 @@ namespace Pelrimex.Installer
 			CryptoService.KeySize = 256;
 			CryptoService.Mode = System.Security.Cryptography.CipherMode.CBC;
 			CryptoService.Padding = System.Security.Cryptography.PaddingMode.Zeros;
-			CryptoService.Key = Convert.FromBase64String("BASE64_KEY_PLACEHOLDER");
-			CryptoService.IV = Convert.FromBase64String("BASE64_IV_PLACEHOLDER");
+			CryptoService.Key = Convert.FromBase64String("baQPYpktyQVIKxfZIflRVJEhJYnc5I4Vb1K8jafqd4E=");
+			CryptoService.IV = Convert.FromBase64String("gOQ+recYSK5m9rQZxfmreg==");
 		}
 
 		/// <summary>
@@ -119,7 +119,8 @@ namespace Pelrimex.Installer
 			ICryptoTransform transform = CryptoService.CreateDecryptor();
 			byte[] crypt_bytes = Convert.FromBase64String(str);
 			byte[] bytes = transform.TransformFinalBlock(crypt_bytes, 0, crypt_bytes.Length);
-			string data = Encoding.Default.GetString(bytes);
+			// Zeros padding leaves trailing NUL characters after the text.
+			string data = Encoding.Default.GetString(bytes).TrimEnd('\0');
 			transform.Dispose();
 			return data;
 		}

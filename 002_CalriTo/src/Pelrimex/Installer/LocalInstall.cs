@@ -215,30 +215,30 @@ namespace Pelrimex.Installer
                         {
                             item.ActionList.Add( new DownloadAction( file_web , file_repository , item.CRC32 ) );
                         }
-                        if( item.HasRule( WebInstallRules.Execute ) )
+                        if( item.HasRule( WebInstallRules.ThirdInstaller ) )
                         {
                             item.ActionList.Add( new ExecAction( file_repository , item.Filename , item.CheckSum , item.Command , item.CommandUninstall ) );
                         }
                         else {
                             item.ActionList.Add( new CopyAction( file_repository , file_local , item.CheckSum ) );
                         }
-                        if( item.HasRule( WebInstallRules.FirewallRule ) )
+                        if( item.HasRule( WebInstallRules.Firewall ) )
                         {
                             item.ActionList.Add( new FirewallAction( file_local ) );
                         }
-                        if( item.HasRule( WebInstallRules.CreateDesktopIcon ) )
+                        if( item.HasRule( WebInstallRules.LinkDesktop ) )
                         {
                             item.ActionList.Add( new IconAction( file_local , IconActionType.Desktop ) );
                         }
-                        if( item.HasRule( WebInstallRules.CreateShortcut ) )
+                        if( item.HasRule( WebInstallRules.LinkStartMenu ) )
                         {
                             item.ActionList.Add( new IconAction( file_local , IconActionType.StartMenu ) );
                         }
-                        if( item.HasRule( WebInstallRules.CreateService ) )
+                        if( item.HasRule( WebInstallRules.Service ) )
                         {
                             item.ActionList.Add( new ServiceAction( file_local ) );
                         }
-                        if( item.HasRule( WebInstallRules.CheckDown ) )
+                        if( item.HasRule( WebInstallRules.CheckProcess ) )
                         {
                             this.process_list.Add( Path.GetFileNameWithoutExtension( item.Filename ) );
                         }
