@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using Pelrimex.Common;
 using Pelrimex.Installer;
 using Xunit;
 
@@ -25,6 +26,7 @@ namespace CalriTo.Tests
 		public readonly List<string> Errors = new List<string>();
 		public string RepositoryMessage;
 		public bool RepositoryError;
+		private Stubs.DepotServer server;
 
 		public Sandbox()
 		{
@@ -63,9 +65,9 @@ namespace CalriTo.Tests
 			get { return Path("installed/%PAK/%FNM"); }
 		}
 
-		public LocalInstall Open()
+		public LocalInstall Open(string startup = null)
 		{
-			LocalInstall install = new LocalInstall(Path("startup"));
+			LocalInstall install = new LocalInstall(startup ?? Path("startup"));
 			install.OnActionProgress += (action, message, progress) => { lock (Progress) Progress.Add(message); };
 			install.OnActionError += (action, message) => Errors.Add(message);
 			return install;
@@ -105,8 +107,26 @@ namespace CalriTo.Tests
 			install.OnActionComplete -= handler;
 		}
 
+		/// <summary>Serves Root/release with the depot stand-in, and points the proxy settings at it.</summary>
+		public Stubs.DepotServer Serve()
+		{
+			int port = FreePort();
+			server = new Stubs.DepotServer(Path("release"), port);
+			server.Start();
+			WebProxyParameters proxy = new WebProxyParameters();
+			proxy.Enabled = true;
+			proxy.Host = "127.0.0.1";
+			proxy.Port = port;
+			proxy.Save();
+			return server;
+		}
+
 		public void Dispose()
 		{
+			if (server != null) {
+				server.Stop();
+				new WebProxyParameters().Save();
+			}
 			try { Directory.Delete(Root, true); } catch (Exception) { }
 		}
 

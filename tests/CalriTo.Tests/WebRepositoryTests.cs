@@ -19,20 +19,11 @@ namespace CalriTo.Tests
 
 		public WebRepositoryTests()
 		{
-			int port = Sandbox.FreePort();
-			server = new Stubs.DepotServer(box.Path("release"), port);
-			server.Start();
-			WebProxyParameters proxy = new WebProxyParameters();
-			proxy.Enabled = true;
-			proxy.Host = "127.0.0.1";
-			proxy.Port = port;
-			proxy.Save();
+			server = box.Serve();
 		}
 
 		public void Dispose()
 		{
-			server.Stop();
-			new WebProxyParameters().Save();
 			box.Dispose();
 		}
 

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Net;
+using System.Threading;
 using Pelrimex.Common;
+using Pelrimex.Installer;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,7 +35,9 @@ namespace CalriTo.Tests
 
 		private static void ResetState()
 		{
-			File.Delete(Path.Combine(Application.StartupPath, "install.xml"));
+			foreach (string file in new[] { "install.xml", "release.xml", "update.xml" }) {
+				File.Delete(Path.Combine(Application.StartupPath, file));
+			}
 		}
 
 		[Fact]
@@ -84,6 +88,32 @@ namespace CalriTo.Tests
 				var texts = Sandbox.AnswerMessages(() => ((Button)Find(form, "buttonDepotNext")).PerformClick(), DialogResult.OK);
 				Assert.Contains("Please select a archive file.", texts);
 				Assert.True(Shown(form, "panelDepot"));
+			}
+		}
+
+		[Fact]
+		public void Update_from_the_web_replaces_the_installed_files()
+		{
+			ResetState();
+			using (Sandbox box = new Sandbox()) {
+				box.Serve();
+				box.MakeRelease("1.0.0.0", "-path", box.InstallPath, "-packages", "alpha", box.File("a1.txt", "one"));
+				LocalInstall install = box.Open(Application.StartupPath);
+				box.Refresh(install, true, null);
+				box.Run(install, install.StartInstall, "alpha");
+				box.MakeRelease("1.0.1.0", "-path", box.InstallPath, "-packages", "alpha", box.File("a1.txt", "two"));
+
+				using (MainForm form = Start()) {
+					((Button)Find(form, "buttonUpdate")).PerformClick();
+					Assert.True(((RadioButton)Find(form, "radioButtonUpdateDepotWeb")).Checked);
+					((Button)Find(form, "buttonUpdateDepotNext")).PerformClick();
+					for (int i = 0; i < 600 && !Find(form, "buttonUpdateNext").Enabled; i++) {
+						Application.DoEvents();
+						Thread.Sleep(100);
+					}
+					Assert.Equal("Update complete.", Find(form, "labelUpdateStatus").Text);
+				}
+				Assert.Equal("two", File.ReadAllText(box.Installed("alpha", "a1.txt")));
 			}
 		}
 

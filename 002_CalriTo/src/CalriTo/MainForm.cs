@@ -262,6 +262,9 @@ namespace CalriTo
 		/// </summary>
 		void install_OnRepositoryAction(string message, bool complete, bool error)
 		{
+			// An update refreshes the repository too: reopening the release here would swap the
+			// one that the update thread is running through.
+			if (this.panelBody.Controls.GetChildIndex(this.panelPackages) != 0) return;
 			this.labelPackageProgress.Text = message;
 			if(complete && !error){
 				try
