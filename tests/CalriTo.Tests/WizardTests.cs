@@ -38,6 +38,8 @@ namespace CalriTo.Tests
 			foreach (string file in new[] { "install.xml", "release.xml", "update.xml" }) {
 				File.Delete(Path.Combine(Application.StartupPath, file));
 			}
+			string depot = Path.Combine(Application.StartupPath, "depot");
+			if (Directory.Exists(depot)) Directory.Delete(depot, true);
 		}
 
 		[Fact]
