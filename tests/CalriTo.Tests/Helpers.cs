@@ -55,6 +55,15 @@ namespace CalriTo.Tests
 			Assert.Equal(0, global::MakeRelease.Program.Main(all.ToArray()));
 		}
 
+		/// <summary>A release of package alpha (a1, a2) and package beta (b1, b2); returns its local archive.</summary>
+		public string MakeAlphaBeta(string version, string content)
+		{
+			MakeRelease(version, "-path", InstallPath,
+				"-packages", "alpha", File("a1.txt", "a1 " + content), File("a2.txt", "a2 " + content),
+				"-packages", "beta", File("b1.txt", "b1 " + content), File("b2.txt", "b2 " + content));
+			return Path("release/release.tgz");
+		}
+
 		/// <summary>Install path of a release file.</summary>
 		public string Installed(string package, string name)
 		{

@@ -17,15 +17,6 @@ namespace CalriTo.Tests
 			box.Dispose();
 		}
 
-		/// <summary>Release 1.0.0.0: package alpha (a1, a2) and package beta (b1, b2).</summary>
-		private string MakeRelease(string version, string content)
-		{
-			box.MakeRelease(version, "-path", box.InstallPath,
-				"-packages", "alpha", box.File("a1.txt", "a1 " + content), box.File("a2.txt", "a2 " + content),
-				"-packages", "beta", box.File("b1.txt", "b1 " + content), box.File("b2.txt", "b2 " + content));
-			return box.Path("release/release.tgz");
-		}
-
 		private LocalInstall Install(string archive, params string[] packages)
 		{
 			LocalInstall install = box.Open();
@@ -38,7 +29,7 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Install_copies_the_chosen_packages_and_records_them()
 		{
-			string archive = MakeRelease("1.0.0.0", "one");
+			string archive = box.MakeAlphaBeta("1.0.0.0", "one");
 			LocalInstall install = box.Open();
 			box.Refresh(install, false, archive);
 			Assert.Equal(new[] { "alpha", "beta" }, install.InstallWeb.Packages);
@@ -63,7 +54,7 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Uninstall_removes_the_files_and_with_none_left_the_version()
 		{
-			LocalInstall install = Install(MakeRelease("1.0.0.0", "one"), "alpha", "beta");
+			LocalInstall install = Install(box.MakeAlphaBeta("1.0.0.0", "one"), "alpha", "beta");
 
 			install = box.Open();
 			box.Run(install, install.StartUninstall, "alpha");
@@ -83,8 +74,8 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Update_replaces_files_from_a_newer_archive_only()
 		{
-			Install(MakeRelease("1.0.0.0", "one"), "alpha");
-			string newer = MakeRelease("1.1.0.0", "two");
+			Install(box.MakeAlphaBeta("1.0.0.0", "one"), "alpha");
+			string newer = box.MakeAlphaBeta("1.1.0.0", "two");
 
 			LocalInstall install = box.Open();
 			install.archive_file = newer;

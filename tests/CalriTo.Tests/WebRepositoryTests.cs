@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using Pelrimex.Common;
 using Pelrimex.Installer;
 using Xunit;
@@ -27,13 +26,6 @@ namespace CalriTo.Tests
 			box.Dispose();
 		}
 
-		private void MakeRelease(string version, string content)
-		{
-			box.MakeRelease(version, "-path", box.InstallPath,
-				"-packages", "alpha", box.File("a1.txt", "a1 " + content), box.File("a2.txt", "a2 " + content),
-				"-packages", "beta", box.File("b1.txt", "b1 " + content), box.File("b2.txt", "b2 " + content));
-		}
-
 		private string Part(LocalInstall install, string name)
 		{
 			return install.InstallWeb.Files.Find(item => item.Filename == name).CRC32 + ".ipart";
@@ -42,7 +34,7 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Install_downloads_the_release_then_each_file()
 		{
-			MakeRelease("1.0.0.0", "one");
+			box.MakeAlphaBeta("1.0.0.0", "one");
 			LocalInstall install = box.Open();
 			box.Refresh(install, true, null);
 			Assert.False(box.RepositoryError, box.RepositoryMessage);
@@ -59,11 +51,11 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Update_installs_the_newer_release()
 		{
-			MakeRelease("1.0.0.0", "one");
+			box.MakeAlphaBeta("1.0.0.0", "one");
 			LocalInstall install = box.Open();
 			box.Refresh(install, true, null);
 			box.Run(install, install.StartInstall, "alpha");
-			MakeRelease("1.0.1.0", "two");
+			box.MakeAlphaBeta("1.0.1.0", "two");
 
 			install = box.Open();
 			box.Run(install, install.StartUpdate);
@@ -75,7 +67,7 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Archive_not_matching_its_checksum_is_refused()
 		{
-			MakeRelease("1.0.0.0", "one");
+			box.MakeAlphaBeta("1.0.0.0", "one");
 			WebUpdate update = WebUpdate.Open(box.Path("release/update.xml"));
 			update.Checksum = InstallTools.HashMD5Str("another archive");
 			update.Save(box.Path("release/update.xml"));
@@ -91,7 +83,7 @@ namespace CalriTo.Tests
 		public void Failed_install_sends_its_report_to_the_depot()
 		{
 			if (Directory.Exists(ReporException.ReportFolder)) Directory.Delete(ReporException.ReportFolder, true);
-			MakeRelease("1.0.0.0", "one");
+			box.MakeAlphaBeta("1.0.0.0", "one");
 			LocalInstall install = box.Open();
 			box.Refresh(install, true, null);
 			File.Delete(box.Path("release/release_1_0_0_0/" + Part(install, "a1.txt")));
@@ -107,7 +99,7 @@ namespace CalriTo.Tests
 		[Fact]
 		public void Queue_download_reports_progress_and_errors()
 		{
-			MakeRelease("1.0.0.0", "one");
+			box.MakeAlphaBeta("1.0.0.0", "one");
 			Directory.CreateDirectory(box.Path("download"));
 			List<string> progress = new List<string>();
 			List<string> ends = new List<string>();
