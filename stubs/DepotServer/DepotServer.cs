@@ -101,7 +101,7 @@ namespace Stubs
 			int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
 			DepotServer server = new DepotServer(args[0], port);
 			server.Start();
-			Console.WriteLine("Depot stand-in serving " + server.folder + " on 127.0.0.1:" + port);
+			Console.WriteLine("Depot stand-in serving " + server.folder + " on port " + port + ": set the web proxy to 127.0.0.1 and this port.");
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}
