@@ -21,6 +21,7 @@ namespace MakeRelease
 	///   -arch A           Both, X86, X64, Arm or Arm64
 	///   -rules R1,R2      ThirdInstaller, Service, Firewall, LinkDesktop, LinkStartMenu, CheckProcess
 	///   -command ARGS     arguments of a ThirdInstaller file
+	///   -command-uninstall ARGS  arguments of a ThirdInstaller file when its package is uninstalled
 	///
 	/// OUTPUT gets:
 	///   release.tgz                      release.xml and the files, for an install from a local archive
@@ -33,7 +34,7 @@ namespace MakeRelease
 		public static int Main(string[] args)
 		{
 			if (args.Length < 3) {
-				Console.Error.WriteLine("Usage: MakeRelease.exe OUTPUT VERSION [-packages a,b] [-path P] [-systems S1,S2] [-arch A] [-rules R1,R2] [-command ARGS] FILE...");
+				Console.Error.WriteLine("Usage: MakeRelease.exe OUTPUT VERSION [-packages a,b] [-path P] [-systems S1,S2] [-arch A] [-rules R1,R2] [-command ARGS] [-command-uninstall ARGS] FILE...");
 				return 1;
 			}
 			string output = Path.GetFullPath(args[0]);
@@ -49,6 +50,7 @@ namespace MakeRelease
 			ArchitectureSystem arch = ArchitectureSystem.Both;
 			WebInstallRules[] rules = new WebInstallRules[0];
 			string command = null;
+			string command_uninstall = null;
 			List<string> all_packages = new List<string>();
 			for (int i = 2; i < args.Length; i++) {
 				switch (args[i]) {
@@ -62,6 +64,7 @@ namespace MakeRelease
 						rules = Array.ConvertAll(Split(args[++i]), r => (WebInstallRules)Enum.Parse(typeof(WebInstallRules), r));
 						break;
 					case "-command": command = args[++i]; break;
+					case "-command-uninstall": command_uninstall = args[++i]; break;
 					default:
 						WebFileItem item = release.AddFile(args[i], folder);
 						item.Packages = packages;
@@ -70,6 +73,7 @@ namespace MakeRelease
 						item.Architecture = arch;
 						item.Rules = rules;
 						item.Command = command;
+						item.CommandUninstall = command_uninstall;
 						foreach (string package in packages) {
 							if (!all_packages.Contains(package)) all_packages.Add(package);
 						}

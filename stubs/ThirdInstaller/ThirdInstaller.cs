@@ -1,6 +1,6 @@
 // Stand-in for a third-party installer that a release item with the ThirdInstaller rule runs:
-// it appends the arguments it was given (the item's Command) as one line to
-// third-installer.log in the working folder.
+// it appends the arguments it was given (the item's Command on install, its CommandUninstall on
+// uninstall) as one line to third-installer.log in the working folder.
 using System;
 using System.IO;
 

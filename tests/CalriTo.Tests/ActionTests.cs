@@ -46,12 +46,17 @@ namespace CalriTo.Tests
 		}
 
 		[Fact]
-		public void Third_installer_runs_with_the_item_command()
+		public void Third_installer_runs_with_the_item_commands()
 		{
-			Install("-rules", "ThirdInstaller", "-command", "/S /D=tools", Stub("ThirdInstaller.exe"));
+			LocalInstall install = Install("-rules", "ThirdInstaller", "-command", "/S /D=tools", "-command-uninstall", "/S /U", Stub("ThirdInstaller.exe"));
 			Assert.Empty(box.Errors);
 			Assert.Contains("Install Complete.", box.Progress);
 			Assert.Equal(new[] { "/S /D=tools" }, File.ReadAllLines(box.Path("work/third-installer.log")));
+
+			box.Run(install, install.StartUninstall, "tools");
+			Assert.Empty(box.Errors);
+			Assert.Contains("Uninstall complete.", box.Progress);
+			Assert.Equal(new[] { "/S /D=tools", "/S /U" }, File.ReadAllLines(box.Path("work/third-installer.log")));
 		}
 
 		[Fact]

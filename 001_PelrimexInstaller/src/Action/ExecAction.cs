@@ -61,7 +61,10 @@ namespace Pelrimex.Installer.Action
 		/// </summary>
 		public void Uninstall()
 		{
-			
+			// No uninstall command, nothing to run.
+			if (String.IsNullOrEmpty(uninstall_args)) return;
+			args = uninstall_args;
+			doCopy();
 		}
 		
 		/// <summary>
