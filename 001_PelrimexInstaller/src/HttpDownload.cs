@@ -89,6 +89,8 @@ namespace Pelrimex.Installer
 				queue_count++;
 				// Stream.
 				FileStream stream = null;
+				HttpWebResponse response = null;
+				Stream net_stream = null;
 				try {
 					// Remove file if already exist.
 					if (File.Exists(item.Value)) {
@@ -100,9 +102,9 @@ namespace Pelrimex.Installer
 					HttpWebRequest request = WebRequest.Create(item.Key) as HttpWebRequest;
 					request.UserAgent = "CalriTo";
 					request.Proxy = WebProxyParameters.GetProxy();
-					HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+					response = request.GetResponse() as HttpWebResponse;
 					long length = response.ContentLength;
-					Stream net_stream = response.GetResponseStream();
+					net_stream = response.GetResponseStream();
 					long total = 0;
 					byte[] buffer = new byte[4096];
 					while (length != total) {
@@ -114,9 +116,12 @@ namespace Pelrimex.Installer
 					}
 					net_stream.Close();
 					stream.Close();
+					response.Close();
 				} catch (Exception e) {
 					// Clean object.
 					if (stream != null) stream.Close();
+					if (net_stream != null) net_stream.Close();
+					if (response != null) response.Close();
 					
 					// Count error.
 					queue_error++;
@@ -145,6 +150,8 @@ namespace Pelrimex.Installer
 		public void FireHttpDownloadProgress(string filename, int queue_total, int queue_count, long lenght, long count)
 		{
 			if (onHttpDownloadProgress == null) { return; }
+			// Without a content length (-1) there is no percentage to show.
+			if (lenght <= 0) { return; }
 			float step_queue = ((float)queue_count-1)/queue_total;
 			float queue_file_progress = 1f/queue_total;
 			float donwload_progress = ((float)count/(float)lenght);
@@ -165,9 +172,9 @@ namespace Pelrimex.Installer
 					ISynchronizeInvoke syncer = d.Target as ISynchronizeInvoke;
 					if (syncer != null) {
 						if (syncer.InvokeRequired) {
-							syncer.BeginInvoke(onHttpDownloadProgress, new Object[] { percent_text, qpcent });
+							syncer.BeginInvoke(d, new Object[] { percent_text, qpcent });
 						} else {
-							syncer.Invoke(onHttpDownloadProgress, new Object[] { percent_text, qpcent });
+							syncer.Invoke(d, new Object[] { percent_text, qpcent });
 						}
 					} else {
 						d.DynamicInvoke(new Object[] { percent_text, qpcent });
@@ -190,9 +197,9 @@ namespace Pelrimex.Installer
 					ISynchronizeInvoke syncer = d.Target as ISynchronizeInvoke;
 					if (syncer != null) {
 						if (syncer.InvokeRequired) {
-							syncer.BeginInvoke(onHttpDownloadQueueComplete, new Object[] { message });
+							syncer.BeginInvoke(d, new Object[] { message });
 						} else {
-							syncer.Invoke(onHttpDownloadQueueComplete, new Object[] { message });
+							syncer.Invoke(d, new Object[] { message });
 						}
 					} else {
 						d.DynamicInvoke(new Object[] { message });

@@ -170,6 +170,7 @@ namespace Pelrimex.Installer
 		/// <returns></returns>
 		public bool CheckPackage(string package)
 		{
+			if (packages == null) return false;
 			foreach (string pak in packages) {
 				if (pak.Equals(package)) return true;
 			}
@@ -201,6 +202,7 @@ namespace Pelrimex.Installer
 		/// <returns></returns>
 		public bool HasRule(WebInstallRules rule)
 		{
+			if (rules == null) return false;
 			foreach (WebInstallRules r in rules) {
 				if (r == rule) return true;
 			}

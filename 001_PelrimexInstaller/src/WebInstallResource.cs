@@ -140,10 +140,11 @@ namespace Pelrimex.Installer
         /// </summary>
         public void Save(string file)
         {
+            FileStream f = null;
             try
             {
                 File.Delete(file);
-                FileStream f = new FileStream(file, FileMode.Create, FileAccess.Write);
+                f = new FileStream(file, FileMode.Create, FileAccess.Write);
                 XmlSerializer serializer = new XmlSerializer(typeof(WebFileCollection));
                 serializer.Serialize(f, this);
                 f.Flush();
@@ -152,15 +153,17 @@ namespace Pelrimex.Installer
             }
             catch (Exception e)
             {
+                if (f != null) f.Close();
                 throw new Exception("WebFileCollection saving error", e);
             }
             return;
         }
         public static WebFileCollection Open(string file)
         {
+            FileStream s = null;
             try
             {
-                FileStream s = new FileStream(file, FileMode.Open, FileAccess.Read);
+                s = new FileStream(file, FileMode.Open, FileAccess.Read);
                 XmlSerializer serializer = new XmlSerializer(typeof(WebFileCollection));
 
                 WebFileCollection release = (WebFileCollection)serializer.Deserialize(s);
@@ -169,6 +172,7 @@ namespace Pelrimex.Installer
             }
             catch (Exception e)
             {
+                if (s != null) s.Close();
                 throw new Exception("WebFileCollection opening error", e);
             }
             

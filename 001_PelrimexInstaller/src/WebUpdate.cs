@@ -31,17 +31,19 @@ namespace Pelrimex.Installer
 		/// <param name="file"></param>
 		public void Save(string file)
 		{
+			FileStream stream = null;
 			try {
 				// Always delete file if already exist !
 				File.Delete(file);
 				
 				// Serialize !
-				FileStream stream = new FileStream(file, FileMode.Create, FileAccess.Write);
+				stream = new FileStream(file, FileMode.Create, FileAccess.Write);
 				XmlSerializer writer = new XmlSerializer(typeof(WebUpdate));
 				writer.Serialize(stream, this);
 				stream.Flush();
 				stream.Close();
 			} catch (Exception e) {
+				if (stream != null) stream.Close();
 				throw new Exception("WebUpdate saving error", e);
 			}
 		}
@@ -52,13 +54,15 @@ namespace Pelrimex.Installer
 		/// <param name="file"></param>
 		public static WebUpdate Open(string file)
 		{
+			FileStream stream = null;
 			try {
-				FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read);
+				stream = new FileStream(file, FileMode.Open, FileAccess.Read);
 				XmlSerializer reader = new XmlSerializer(typeof(WebUpdate));
 				WebUpdate update = (WebUpdate)reader.Deserialize(stream);
 				stream.Close();
 				return update;
 			} catch (Exception e) {
+				if (stream != null) stream.Close();
 				throw new Exception("WebUpdate opening error", e);
 			}
 		}

@@ -60,6 +60,22 @@ namespace CalriTo.Tests
 		}
 
 		[Fact]
+		public void Third_installer_failing_or_not_matching_its_checksum_fails_the_install()
+		{
+			// The netsh stand-in refuses these arguments and exits with 1.
+			Install("-rules", "ThirdInstaller", "-command", "/S", Stub("netsh.exe"));
+			Assert.Equal(new[] { "Failed to execute third installer." }, box.Errors);
+			Assert.Contains("Installation failed.", box.Progress);
+
+			box.Errors.Clear();
+			LocalInstall install = box.Open();
+			box.Refresh(install, false, box.Path("release/release.tgz"));
+			File.WriteAllText(install.getDepotFilename(install.InstallWeb.Files[0].CRC32 + ".ipart"), "changed");
+			box.Run(install, install.StartInstall, "tools");
+			Assert.Equal(new[] { "The third installer does not match its checksum." }, box.Errors);
+		}
+
+		[Fact]
 		public void Firewall_rule_is_added_on_install_and_removed_on_uninstall()
 		{
 			File.Copy(Stub("netsh.exe"), box.Path("work/netsh.exe"));

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Pelrimex.Common;
 using Pelrimex.Installer;
 using Xunit;
@@ -80,6 +82,19 @@ namespace CalriTo.Tests
 		}
 
 		[Fact]
+		public void Download_not_matching_its_checksum_fails_the_install()
+		{
+			box.MakeAlphaBeta("1.0.0.0", "one");
+			LocalInstall install = box.Open();
+			box.Refresh(install, true, null);
+			File.WriteAllText(box.Path("release/release_1_0_0_0/" + Part(install, "a1.txt")), "changed");
+
+			box.Run(install, install.StartInstall, "alpha");
+			Assert.Equal(new[] { "The downloaded file does not match its checksum." }, box.Errors);
+			Assert.False(File.Exists(box.Installed("alpha", "a1.txt")));
+		}
+
+		[Fact]
 		public void Failed_install_sends_its_report_to_the_depot()
 		{
 			if (Directory.Exists(ReporException.ReportFolder)) Directory.Delete(ReporException.ReportFolder, true);
@@ -106,16 +121,30 @@ namespace CalriTo.Tests
 			HttpDownload download = new HttpDownload();
 			download.OnHttpDownloadProgress += (message, percent) => progress.Add(message);
 			download.OnHttpDownloadQueueComplete += message => ends.Add(message);
+			// Forms too, each called once for each report.
+			foreach (Recorder form in new[] { new Recorder(), new Recorder() }) {
+				download.OnHttpDownloadProgress += form.Progress;
+				download.OnHttpDownloadQueueComplete += form.Complete;
+			}
 
 			download.AddFile(Depot + "update.xml", box.Path("download/update.xml"));
 			download.Download(Depot + "release.tgz", box.Path("download/release.tgz"));
 			Assert.Equal(new[] { "Download Complete." }, ends);
 			Assert.Contains("Download release.tgz 100%", progress);
+			Assert.Equal(progress.Distinct(), progress);
 			Assert.Equal(File.ReadAllBytes(box.Path("release/update.xml")), File.ReadAllBytes(box.Path("download/update.xml")));
 			Assert.Equal(File.ReadAllBytes(box.Path("release/release.tgz")), File.ReadAllBytes(box.Path("download/release.tgz")));
 
 			download.Download(Depot + "missing.xml", box.Path("download/missing.xml"));
 			Assert.Equal("Download Complete with error.", ends[1]);
+		}
+
+		/// <summary>A form that takes the download reports.</summary>
+		private class Recorder : Form
+		{
+			public Recorder() { CreateHandle(); }
+			public void Progress(string message, int percent) { }
+			public void Complete(string message) { }
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Pelrimex.Installer.Action
 	public class CopyAction : IAction
 	{
 		private bool complete;
+		private bool retried;
 		private string source;
 		private string destination;
 		private string hash;
@@ -122,9 +123,11 @@ namespace Pelrimex.Installer.Action
 		{
 			string installationDirectoryHash = InstallTools.HashSHA512(destination);
 			
-			// File checking failed, retried copy action.
+			// File checking failed, retried copy action once.
 			if (hash != installationDirectoryHash) {
 				File.Delete(destination);
+				if (retried) throw new Exception("The copied file does not match its checksum.");
+				retried = true;
 				doCopy();
 				return;
 			}

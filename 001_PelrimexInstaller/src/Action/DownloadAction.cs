@@ -14,6 +14,7 @@ namespace Pelrimex.Installer.Action
 		private string destination;
 		private string hash;
 		private bool complete;
+		private bool retried;
 		
 		/// <summary>
 		/// Construct.
@@ -147,9 +148,11 @@ namespace Pelrimex.Installer.Action
 		{
 			string DownloadFileHash = InstallTools.HashCRC32(destination);
 			
-			// File checking failed, retried download.
+			// File checking failed, retried download once.
 			if (hash != DownloadFileHash) {
 				File.Delete(destination);
+				if (retried) throw new Exception("The downloaded file does not match its checksum.");
+				retried = true;
 				doDownload();
 				return;
 			}

@@ -18,6 +18,7 @@ namespace Pelrimex.Installer.Action
 		private string uninstall_args;
 		private string args;
 		private bool complete;
+		private bool retried;
 		
 		/// <summary>
 		/// Construct.
@@ -127,9 +128,11 @@ namespace Pelrimex.Installer.Action
 		{
 			string thirdFileHash = InstallTools.HashSHA512(destination);
 			
-			// File checking failed, retried copy action.
+			// File checking failed, retried copy action once.
 			if (hash != thirdFileHash) {
 				File.Delete(destination);
+				if (retried) throw new Exception("The third installer does not match its checksum.");
+				retried = true;
 				doCopy();
 				return;
 			}
@@ -149,8 +152,11 @@ namespace Pelrimex.Installer.Action
 				info.WindowStyle = ProcessWindowStyle.Hidden;
 				Process process = Process.Start(info);
 				process.WaitForExit();
+				int exit_code = process.ExitCode;
 				process.Close();
 				File.Delete(destination);
+				// A failure code from the installer fails the step.
+				if (exit_code != 0) throw new Exception("Third installer exited with code " + exit_code + ".");
 				complete = true;
 			} catch (Exception e) {
 				throw new Exception("Failed to execute third installer.", e);

@@ -25,7 +25,7 @@ namespace Pelrimex.Installer.Action
 		/// <param name="source">Path en filename to the file.</param>
 		public IconAction(string source, IconActionType type)
 		{
-			complete = true;
+			complete = false;
 			this.source = source;
 			this.type = type;
 			name = Path.GetFileNameWithoutExtension(source);
@@ -106,7 +106,8 @@ namespace Pelrimex.Installer.Action
 		{
 			if (uninstall) return;
 			doCreateLnk();
-			complete = true;
+			// No shortcut path, no shortcut made.
+			complete = shortcut != null;
 		}
 
 		/// <summary>
