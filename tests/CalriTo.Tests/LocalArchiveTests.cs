@@ -102,6 +102,42 @@ namespace CalriTo.Tests
 			box.Refresh(install, false, box.Path("release.tgz"));
 			Assert.True(box.RepositoryError);
 			Assert.False(File.Exists(install.getDepotFilename("release.xml")));
+
+			// A repository already there outlives a corrupt archive.
+			box.Refresh(install, false, box.MakeAlphaBeta("1.0.0.0", "one"));
+			box.Refresh(install, false, box.Path("release.tgz"));
+			Assert.True(box.RepositoryError);
+			Assert.True(File.Exists(install.getDepotFilename("release.xml")));
+		}
+
+		[Fact]
+		public void Source_not_matching_its_checksum_fails_the_install()
+		{
+			LocalInstall install = box.Open();
+			box.Refresh(install, false, box.MakeAlphaBeta("1.0.0.0", "one"));
+			string part = install.InstallWeb.Files.Find(item => item.Filename == "a1.txt").CRC32 + ".ipart";
+			File.WriteAllText(install.getDepotFilename(part), "changed");
+
+			box.Run(install, install.StartInstall, "alpha");
+			Assert.Equal(new[] { "The copied file does not match its checksum." }, box.Errors);
+			Assert.Contains("Installation failed.", box.Progress);
+			Assert.False(box.Open().hasInstall);
+		}
+
+		[Fact]
+		public void Items_without_rules_or_packages_in_release_xml_install()
+		{
+			box.MakeRelease("1.0.0.0", "-path", box.InstallPath, box.File("readme.txt", "readme"), "-packages", "alpha", box.File("a1.txt", "a1"));
+			LocalInstall install = box.Open();
+			box.Refresh(install, false, box.Path("release/release.tgz"));
+			// As another tool may write it: no empty Rules, and no Packages for a file in none.
+			string xml = install.getDepotFilename("release.xml");
+			File.WriteAllText(xml, File.ReadAllText(xml).Replace("<Rules />", "").Replace("<Packages />", ""));
+			install.OpenWebRelease();
+
+			box.Run(install, install.StartInstall, "alpha");
+			Assert.Empty(box.Errors);
+			Assert.Equal("a1", File.ReadAllText(box.Installed("alpha", "a1.txt")));
 		}
 	}
 }

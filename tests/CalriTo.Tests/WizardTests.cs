@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -116,6 +117,19 @@ namespace CalriTo.Tests
 					Assert.Equal("Update complete.", Find(form, "labelUpdateStatus").Text);
 				}
 				Assert.Equal("two", File.ReadAllText(box.Installed("alpha", "a1.txt")));
+			}
+		}
+
+		[Fact]
+		public void Guide_lines_reach_the_far_edges_of_a_clip_away_from_the_origin()
+		{
+			using (Bitmap bitmap = new Bitmap(100, 100))
+			using (Graphics gfx = Graphics.FromImage(bitmap)) {
+				gfx.SetClip(new Rectangle(50, 50, 40, 40));
+				new LineParameter(new Point(0, 60), LineDirection.Horizontal, Color.Red).Draw(gfx);
+				new LineParameter(new Point(60, 0), LineDirection.Vertical, Color.Red).Draw(gfx);
+				Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(85, 60).ToArgb());
+				Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(60, 85).ToArgb());
 			}
 		}
 

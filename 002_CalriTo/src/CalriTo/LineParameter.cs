@@ -77,18 +77,16 @@ namespace CalriTo
             if (Direction == LineDirection.Horizontal)
             {
                 RectangleF rectClip = gfx.ClipBounds;
-                // The end uses the clip width, not its right edge, so a clip not starting at x 0
-                // cuts the line short.
-                ptEnd = new PointF(rectClip.Width, Location.Y);
+                ptEnd = new PointF(rectClip.Right, Location.Y);
             }
             else
                 if (Direction == LineDirection.Vertical)
                 {
-                    ptEnd = new PointF(Location.X, gfx.ClipBounds.Height);
+                    ptEnd = new PointF(Location.X, gfx.ClipBounds.Bottom);
                 }
 
-            // A new Pen is created on each call.
-            gfx.DrawLine(new Pen(Color, PenWidth), ptStart, ptEnd);
+            using (Pen pen = new Pen(Color, PenWidth))
+                gfx.DrawLine(pen, ptStart, ptEnd);
         }
     }
 

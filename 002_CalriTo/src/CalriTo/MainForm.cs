@@ -296,6 +296,7 @@ namespace CalriTo
 				catch (Exception e)
 				{
 					Console.Write(e.Message);
+					this.labelPackageProgress.Text = e.Message;
 					this.listViewPackages.Enabled=false;
 					this.radioButtonPackageAll.Enabled=false;
 					this.radioButtonPackageAll.Checked=false;
@@ -555,6 +556,8 @@ namespace CalriTo
 		/// </summary>
 		private void buttonPackageNext_Click(object sender, EventArgs e)
 		{
+			// Nothing left from an earlier action: no package chosen, no package installed.
+			install.ActionPackages.Clear();
 			if(this.radioButtonPackageAll.Checked){
 				install.ActionPackages.Clear();
 				foreach (ListViewItem lItem in this.listViewPackages.Items)

@@ -261,28 +261,30 @@ namespace CalriTo
 
         private void RoundedContainer_Paint(object sender, PaintEventArgs e)
         {
-            // Runs on each paint, so a status render overrides Angle, Enable and ColorRight set
-            // through GradientInner; None leaves the last applied values in place.
-            ApplySpecialRender();
+            // Runs on each paint on a copy, so a status render overrides Angle, Enable and
+            // ColorRight set through GradientInner only while it is set.
+            GradientParameters gradient = ApplySpecialRender();
 
             Graphics grfx = e.Graphics;
             grfx.SmoothingMode = SmoothingMode.AntiAlias;
 
             /* Draw Background Color for Rectangle */
-            grfx.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
+            using (Brush backColorBrush = new SolidBrush(this.BackColor))
+                grfx.FillRectangle(backColorBrush, this.ClientRectangle);
 
             /* Draw Inner RoundRectangle with Inner Color */
             Brush backBrush = new SolidBrush(BackColorInner);
-            // Replaces the solid brush without disposing it first.
-            if (GradientParams.Enable)
+            if (gradient.Enable)
             {
-                backBrush = GradientParams.GradientBrush(this.ClientRectangle);
+                backBrush.Dispose();
+                backBrush = gradient.GradientBrush(this.ClientRectangle);
             }
 
             // Null only when the client area has zero width or height.
             if (backBrush != null)
             {
-                grfx.FillPath(backBrush, RoundParams.RoundRectanglePath(this.ClientRectangle));
+                using (GraphicsPath path = RoundParams.RoundRectanglePath(this.ClientRectangle))
+                    grfx.FillPath(backBrush, path);
                 backBrush.Dispose();
             }
 
@@ -300,28 +302,30 @@ namespace CalriTo
             set { srender = value; Refresh(); }
         }
 
-        private void ApplySpecialRender()
+        private GradientParameters ApplySpecialRender()
         {
             // Only ColorRight changes per status; ColorLeft keeps whatever it was set to, so the
             // gradient fades from it to the status colour.
+            GradientParameters gradient = GradientParams;
             switch (srender)
             {
                 case SpecialRender.StatusOk:
-                    GradientParams.Enable = true;
-                    GradientParams.Angle = 0;
-                    GradientParams.ColorRight = Color.Green;
+                    gradient.Enable = true;
+                    gradient.Angle = 0;
+                    gradient.ColorRight = Color.Green;
                     break;
                 case SpecialRender.StatusFailed:
-                    GradientParams.Enable = true;
-                    GradientParams.Angle = 0;
-                    GradientParams.ColorRight = Color.Red;
+                    gradient.Enable = true;
+                    gradient.Angle = 0;
+                    gradient.ColorRight = Color.Red;
                     break;
                 case SpecialRender.StatusWarning:
-                    GradientParams.Enable = true;
-                    GradientParams.Angle = 0;
-                    GradientParams.ColorRight = Color.Orange;
+                    gradient.Enable = true;
+                    gradient.Angle = 0;
+                    gradient.ColorRight = Color.Orange;
                     break;
             }
+            return gradient;
         }
 
         [Category("Appearance"), DefaultValue(typeof(Color), "White"),

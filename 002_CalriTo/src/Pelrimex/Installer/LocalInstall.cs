@@ -356,10 +356,11 @@ namespace Pelrimex.Installer
         /// </summary>
         private void doUninstall()
         {
+            RegistryKey key = null;
             try
             {
                 RegistryKey hklm = Registry.LocalMachine;
-                RegistryKey key = hklm.OpenSubKey( "SOFTWARE\\JalreBex\\CalriTo" , true );
+                key = hklm.OpenSubKey( "SOFTWARE\\JalreBex\\CalriTo" , true );
 
                 FireActionProgress( "Starting Unistall process." , 0 );
                 FireSubActionProgress( "" , 0 );
@@ -371,6 +372,7 @@ namespace Pelrimex.Installer
                 // check process down
                 if( !this.checkProcessDown( this.process_list.ToArray() ) )
                 {
+                    if( key != null ) key.Close();
                     this.FireActionProgress( "Abord Uninstallation." , 0 );
                     this.FireActionComplete();
                     return;
@@ -446,6 +448,7 @@ namespace Pelrimex.Installer
             }
             catch( Exception ex )
             {
+                if( key != null ) key.Close();
                 ReporException.CreateReport( ex );
                 ReporException.UploadReports();
                 FireActionProgress( "Uninstallation failed." , 0 );
@@ -575,9 +578,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( OnActionProgress , new object[] { this.action , message , progress } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { this.action , message , progress } );
                         else
-                            synchronizeInvoke.Invoke( OnActionProgress , new object[] { this.action , message , progress } );
+                            synchronizeInvoke.Invoke( d , new object[] { this.action , message , progress } );
                     }
                     else
                         d.DynamicInvoke( new object[] { this.action , message , progress } );
@@ -599,9 +602,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( OnSubActionProgress , new object[] { this.action , message , progress } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { this.action , message , progress } );
                         else
-                            synchronizeInvoke.Invoke( OnSubActionProgress , new object[] { this.action , message , progress } );
+                            synchronizeInvoke.Invoke( d , new object[] { this.action , message , progress } );
                     }
                     else
                         d.DynamicInvoke( new object[] { this.action , message , progress } );
@@ -623,9 +626,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( OnActionError , new object[] { this.action , message } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { this.action , message } );
                         else
-                            synchronizeInvoke.Invoke( OnActionError , new object[] { this.action , message } );
+                            synchronizeInvoke.Invoke( d , new object[] { this.action , message } );
                     }
                     else
                         d.DynamicInvoke( new object[] { this.action , message } );
@@ -647,9 +650,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( OnActionComplete , new object[] { this.action } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { this.action } );
                         else
-                            synchronizeInvoke.Invoke( OnActionComplete , new object[] { this.action } );
+                            synchronizeInvoke.Invoke( d , new object[] { this.action } );
                     }
                     else
                         d.DynamicInvoke( new object[] { this.action } );
@@ -699,9 +702,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( this.OnShowProcessList , new object[] { } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { } );
                         else
-                            synchronizeInvoke.Invoke( this.OnShowProcessList , new object[] { } );
+                            synchronizeInvoke.Invoke( d , new object[] { } );
                     }
                     else
                         d.DynamicInvoke( new object[] { } );
@@ -757,11 +760,21 @@ namespace Pelrimex.Installer
             this.FireRepositoryAction( "Updating repository ..." , false , false );
             try
             {
-                if( Directory.Exists( this.depot ) ) Directory.Delete( this.depot , true );
-                Directory.CreateDirectory( this.depot );
+                // Extracted beside the depot, which is replaced only once the archive is whole.
+                string extracted = this.depot + ".new";
+                if( Directory.Exists( extracted ) ) Directory.Delete( extracted , true );
+                Directory.CreateDirectory( extracted );
                 PelrimexArchive archive = new PelrimexArchive( filename , PelrimexArchiveMode.ReadOnly );
-                archive.Extract( this.depot );
-                archive.Close();
+                try
+                {
+                    archive.Extract( extracted );
+                }
+                finally
+                {
+                    archive.Close();
+                }
+                if( Directory.Exists( this.depot ) ) Directory.Delete( this.depot , true );
+                Directory.Move( extracted , this.depot );
             }
             catch( Exception ex )
             {
@@ -775,6 +788,8 @@ namespace Pelrimex.Installer
         {
             this.FireRepositoryAction( mprogress + " ..." , false , false );
             FileStream outStream = null;
+            HttpWebResponse httpWebResponse = null;
+            Stream ftpStream = null;
             try
             {
                 if( File.Exists( filename ) )
@@ -785,10 +800,10 @@ namespace Pelrimex.Installer
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create( url );
                 httpWebRequest.UserAgent = "CalriTo/1.1";
                 httpWebRequest.Proxy = WebProxyParameters.GetProxy();
-                HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
                 Int64 length = httpWebResponse.ContentLength;
-                Stream ftpStream = httpWebResponse.GetResponseStream();
+                ftpStream = httpWebResponse.GetResponseStream();
                 Int64 size = 0;
                 Byte[] buffer = new Byte[4096];
                 while( length != size )
@@ -797,10 +812,12 @@ namespace Pelrimex.Installer
                     if( r == 0 ) break;
                     outStream.Write( buffer , 0 , r );
                     size += r;
-                    this.FireRepositoryAction( mprogress + " ( " + calPcent( ( int )length , ( int )size ) + " % )" , false , false );
+                    // Without a content length (-1) there is no percentage to show.
+                    if( length > 0 ) this.FireRepositoryAction( mprogress + " ( " + calPcent( ( int )length , ( int )size ) + " % )" , false , false );
                 }
                 ftpStream.Close();
                 outStream.Close();
+                httpWebResponse.Close();
             }
             catch( Exception ex )
             {
@@ -808,6 +825,8 @@ namespace Pelrimex.Installer
                 {
                     outStream.Close();
                 }
+                if( ftpStream != null ) ftpStream.Close();
+                if( httpWebResponse != null ) httpWebResponse.Close();
                 this.FireRepositoryAction( ex.Message , true , true );
                 return false;
             }
@@ -846,9 +865,9 @@ namespace Pelrimex.Installer
                     if( synchronizeInvoke != null )
                     {
                         if( synchronizeInvoke.InvokeRequired )
-                            synchronizeInvoke.BeginInvoke( OnRepositoryAction , new object[] { message , complete , error } );
+                            synchronizeInvoke.BeginInvoke( d , new object[] { message , complete , error } );
                         else
-                            synchronizeInvoke.Invoke( OnRepositoryAction , new object[] { message , complete , error } );
+                            synchronizeInvoke.Invoke( d , new object[] { message , complete , error } );
                     }
                     else
                         d.DynamicInvoke( message , complete , error );
