@@ -92,6 +92,14 @@ namespace CalriTo.Tests
 			after.archive_file = newer;
 			box.Run(after, after.StartUpdate);
 			Assert.Contains("No update found", box.Progress);
+
+			// An archive that can't be read is said so, not taken for no update.
+			box.Progress.Clear();
+			File.WriteAllText(box.Path("release.tgz"), "not an archive");
+			after.archive_file = box.Path("release.tgz");
+			box.Run(after, after.StartUpdate);
+			Assert.DoesNotContain("No update found", box.Progress);
+			Assert.Contains(box.Progress, message => message.Contains("GZIP"));
 		}
 
 		[Fact]

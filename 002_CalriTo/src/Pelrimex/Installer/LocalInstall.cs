@@ -32,6 +32,7 @@ namespace Pelrimex.Installer
         private List<string> action_packages;       // packages list for install or remove action
         private List<string> process_list;          // can't install if this process are running
         public string archive_file;                 // update repository with local archive
+        private string repository_error;            // last repository refresh error, null when it went well
          
 
 #region "events"
@@ -467,6 +468,12 @@ namespace Pelrimex.Installer
                 FireActionProgress( "Updating release file." , -1 );
                 FireSubActionProgress( "" , 0 );
                 this.doUpdateRepository();
+                if( this.repository_error != null )
+                {
+                    this.FireActionProgress( this.repository_error , 0 );
+                    this.FireActionComplete();
+                    return;
+                }
                 this.OpenLocalRelease();
                 this.OpenWebRelease();
 
@@ -853,6 +860,8 @@ namespace Pelrimex.Installer
 
         private void FireRepositoryAction( string message , bool complete , bool error)
         {
+            // The last complete report of a refresh tells how it ended.
+            if( complete ) this.repository_error = error ? message : null;
             if( OnRepositoryAction == null )
                 return;
 
